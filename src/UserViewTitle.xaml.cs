@@ -253,6 +253,7 @@ namespace CALRIVEX.monitor.InformationBar
 					switch (step)
 					{
 						case 1:
+							FFMark.Visibility = System.Windows.Visibility.Visible;
 							break;
 						case 2:
 							FF2Mark.Visibility = System.Windows.Visibility.Visible;
@@ -283,6 +284,7 @@ namespace CALRIVEX.monitor.InformationBar
 					switch (step)
 					{
 						case 1:
+							RewMark.Visibility = System.Windows.Visibility.Visible;
 							break;
 
 						case 2:
