@@ -1,14 +1,7 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics.CodeAnalysis;
-using System.Media;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Media.Animation;
 
 namespace CALRIVEX.monitor.InformationBar
 {
